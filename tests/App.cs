@@ -87,6 +87,14 @@ namespace VirtualDesktops.Tests
             get { return Field<ListView>(form, "lstDesktops"); }
         }
 
+        /// <summary>Configure..., then the Desktops page, where the user works on the list.</summary>
+        protected void ShowDesktopsPage()
+        {
+            Call("mnuConfigure_Click");
+            Field<TabControl>(form, "tabControl").SelectedIndex = 2;
+            Pump(100);
+        }
+
         protected ToolStripItemCollection Menu
         {
             get { return Field<ContextMenuStrip>(form, "contextMenuStrip").Items; }
