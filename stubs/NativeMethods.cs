@@ -19,6 +19,7 @@ namespace BRILEBEX.VirtualDesktops
         private const int WM_HOTKEY = 0x0312;
         private const int KeyPress = 2;
         private const int GrabModeAsync = 1;
+        private static readonly IntPtr XA_ATOM = (IntPtr)4;
         /// <summary>The X modifier masks for MOD_ALT, MOD_CONTROL, MOD_SHIFT and MOD_WIN, in that order.</summary>
         private static readonly uint[] modifierMasks = { 8, 4, 1, 0x40 };
         private const uint AllModifierMasks = 8 | 4 | 1 | 0x40;
@@ -53,16 +54,35 @@ namespace BRILEBEX.VirtualDesktops
             return XGetWindowAttributes(display, hWnd, out attributes) != 0 && attributes.map_state != 0;
         }
 
+        /// <summary>
+        /// The length of the title in WM_NAME. A panel (_NET_WM_WINDOW_TYPE_DOCK), such as the one
+        /// that holds the tray icon, has none, as Windows' own taskbar has none, so it stays shown.
+        /// </summary>
         public static int GetWindowTextLength(IntPtr hWnd)
         {
             IntPtr name;
-            if (XFetchName(display, hWnd, out name) == 0 || name == IntPtr.Zero)
+            if (IsPanel(hWnd) || XFetchName(display, hWnd, out name) == 0 || name == IntPtr.Zero)
             {
                 return 0;
             }
             int length = Marshal.PtrToStringAnsi(name).Length;
             XFree(name);
             return length;
+        }
+
+        private static bool IsPanel(IntPtr window)
+        {
+            IntPtr type, count, bytesAfter, data;
+            int format;
+            XGetWindowProperty(display, window, XInternAtom(display, "_NET_WM_WINDOW_TYPE", false), IntPtr.Zero, (IntPtr)1, false,
+                XA_ATOM, out type, out format, out count, out bytesAfter, out data);
+            if (data == IntPtr.Zero)
+            {
+                return false;
+            }
+            bool panel = count != IntPtr.Zero && Marshal.ReadIntPtr(data) == XInternAtom(display, "_NET_WM_WINDOW_TYPE_DOCK", false);
+            XFree(data);
+            return panel;
         }
 
         /// <summary>
@@ -221,6 +241,11 @@ namespace BRILEBEX.VirtualDesktops
         private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
         [DllImport(LibX11)]
         private static extern int XFree(IntPtr data);
+        [DllImport(LibX11)]
+        private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport(LibX11)]
+        private static extern int XGetWindowProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr offset, IntPtr length, bool delete,
+            IntPtr requestedType, out IntPtr actualType, out int actualFormat, out IntPtr count, out IntPtr bytesAfter, out IntPtr data);
         [DllImport(LibX11)]
         private static extern int XMapWindow(IntPtr display, IntPtr window);
         [DllImport(LibX11)]
