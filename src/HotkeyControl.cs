@@ -38,6 +38,14 @@ namespace BRILEBEX.VirtualDesktops
             Text = hotkeyModifiers == "None" ? hotkey : hotkeyModifiers + " + " + hotkey;
         }
 
+        /// <summary>
+        /// Every key, arrows included, is for the box, not for moving between controls.
+        /// </summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return true;
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             // The box types no character of its own.
