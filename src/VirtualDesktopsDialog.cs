@@ -198,10 +198,15 @@ namespace BRILEBEX.VirtualDesktops
 
         /// <summary>
         /// Hides the visible windows of other programs and keeps them for the desktop being left,
-        /// unless windows are shared, then shows the windows kept for the chosen desktop.
+        /// unless windows are shared, then shows the windows kept for the chosen desktop. The
+        /// desktop already shown stays as it is.
         /// </summary>
         private void SwitchTo(string desktopGuid)
         {
+            if (desktopGuid == currentDesktop)
+            {
+                return;
+            }
             if (!ApplicationInstance.Instance.AlwaysShareWindows)
             {
                 List<IntPtr> windows = new List<IntPtr>();
