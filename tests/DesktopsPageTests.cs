@@ -33,7 +33,7 @@ namespace VirtualDesktops.Tests
             Call("btnInsert_Click");
             Assert.Equal("Desk005", Names[4]);
             Assert.True(List.Items[4].Selected);
-            Assert.Equal(1, List.SelectedIndices.Count);
+            Assert.Single(List.SelectedIndices);
 
             List.Items[1].Selected = true;
             Call("btnRemove_Click");

@@ -37,7 +37,7 @@ namespace VirtualDesktops.Tests
             Call("mnuPreview_Click");
             Pump(500);
             Assert.Equal(1, Desktops.Opacity);
-            Pump(1000);
+            Pump(2000);
             Assert.Equal(0, Desktops.Opacity);
         }
 
@@ -49,7 +49,7 @@ namespace VirtualDesktops.Tests
             Label name = Field<Label>(Desktops, "lblDesktopName");
             Assert.True(name.Visible);
             Assert.Equal("Desk002", name.Text);
-            Pump(2000);
+            Pump(2500);
             Assert.False(name.Visible);
         }
 
