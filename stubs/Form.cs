@@ -35,9 +35,10 @@ namespace BRILEBEX.VirtualDesktops
             {
                 foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
                 {
-                    if (field.GetValue(this) is NotifyIcon)
+                    NotifyIcon icon = field.GetValue(this) as NotifyIcon;
+                    if (icon != null)
                     {
-                        (field.GetValue(this) as NotifyIcon).Dispose();
+                        icon.Dispose();
                     }
                 }
             }
