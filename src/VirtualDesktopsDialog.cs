@@ -213,11 +213,14 @@ namespace BRILEBEX.VirtualDesktops
                 int ownProcessId = Process.GetCurrentProcess().Id;
                 NativeMethods.EnumWindows(delegate(IntPtr hWnd, IntPtr lParam)
                 {
-                    int processId;
-                    NativeMethods.GetWindowThreadProcessId(hWnd, out processId);
-                    if (NativeMethods.IsWindowVisible(hWnd) && NativeMethods.GetWindowTextLength(hWnd) > 0 && processId != ownProcessId)
+                    if (NativeMethods.IsWindowVisible(hWnd) && NativeMethods.GetWindowTextLength(hWnd) > 0)
                     {
-                        windows.Add(hWnd);
+                        int processId;
+                        NativeMethods.GetWindowThreadProcessId(hWnd, out processId);
+                        if (processId != ownProcessId)
+                        {
+                            windows.Add(hWnd);
+                        }
                     }
                     return true;
                 }, IntPtr.Zero);
@@ -226,10 +229,7 @@ namespace BRILEBEX.VirtualDesktops
                 {
                     NativeMethods.ShowWindow(hWnd, SW_HIDE);
                 }
-                if (keptWindows.ContainsKey(currentDesktop))
-                {
-                    windows.AddRange(keptWindows[currentDesktop]);
-                }
+                // The desktop shown keeps no windows: showing it took them back.
                 keptWindows[currentDesktop] = windows;
             }
 
