@@ -12,8 +12,8 @@ namespace BRILEBEX.VirtualDesktops
         private VirtualDesktopsDialog vdWindow = new VirtualDesktopsDialog();
 
         /// <summary>
-        /// Only the Exit menu sets this. Any other close request is cancelled and the form is
-        /// hidden in the tray, so the application keeps running.
+        /// Only the Exit menu sets this. Any other close request, except the end of the Windows
+        /// session, is cancelled and the form is hidden in the tray, so the application keeps running.
         /// </summary>
         private bool yesClosing;
 
@@ -128,7 +128,7 @@ namespace BRILEBEX.VirtualDesktops
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (yesClosing)
+            if (yesClosing || e.CloseReason == CloseReason.WindowsShutDown)
             {
                 if (vdWindow != null)
                 {
@@ -147,7 +147,7 @@ namespace BRILEBEX.VirtualDesktops
             }
             else
             {
-                // A close that did not come from Exit only hides the form.
+                // A close that came neither from Exit nor from the session ending only hides the form.
                 e.Cancel = true;
                 this.MinimizeToTray();
             }

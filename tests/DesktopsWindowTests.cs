@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,6 +51,17 @@ namespace VirtualDesktops.Tests
             Assert.True(form.IsDisposed);
             Assert.True(Mapped("First"));
             Assert.True(Mapped("Second"));
+        }
+
+        [Fact]
+        public void TheEndOfTheSessionIsNotRefusedAndShowsTheKeptWindows()
+        {
+            PickFromMenu("Desk003");
+            FormClosingEventArgs end = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { end });
+            Assert.False(end.Cancel);
+            Assert.True(Mapped("First"));
+            form.Dispose();
         }
 
         [Fact]
