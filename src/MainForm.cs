@@ -376,12 +376,14 @@ namespace BRILEBEX.VirtualDesktops
                     // Passing false means a missing value is not an error.
                     startupKey.DeleteValue("BRILEBEX Virtual Desktops", false);
                 }
+                startupKey.Close();
             }
             catch
             {
                 // Any failure, such as the key not opening, is shown to the user as the option
-                // being turned off.
+                // being turned off, and is saved so.
                 chkStartWithWindows.Checked = false;
+                ApplicationInstance.Instance.StartWithWindows = false;
             }
         }
 
