@@ -13,7 +13,8 @@ namespace BRILEBEX.VirtualDesktops
 
         /// <summary>
         /// Only the Exit menu sets this. Any other close request, except the end of the Windows
-        /// session, is cancelled and the form is hidden in the tray, so the application keeps running.
+        /// session, is cancelled and the form is hidden in the tray, so the application keeps
+        /// running.
         /// </summary>
         private bool yesClosing;
 
@@ -147,7 +148,8 @@ namespace BRILEBEX.VirtualDesktops
             }
             else
             {
-                // A close that came neither from Exit nor from the session ending only hides the form.
+                // A close that came neither from Exit nor from the session ending only hides the
+                // form.
                 e.Cancel = true;
                 this.MinimizeToTray();
             }
