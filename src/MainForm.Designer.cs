@@ -9,7 +9,7 @@ namespace BRILEBEX.VirtualDesktops
 
         private System.Windows.Forms.NotifyIcon notifyIcon;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
-        private System.Windows.Forms.ToolStripMenuItem muExit;
+        private System.Windows.Forms.ToolStripMenuItem mnuExit;
         private System.Windows.Forms.ToolStripMenuItem mnuConfigure;
         private System.Windows.Forms.ToolStripSeparator mnuSepTop;
         private System.Windows.Forms.Panel pnlBottom;
@@ -74,7 +74,7 @@ namespace BRILEBEX.VirtualDesktops
             this.mnuSepTop = new System.Windows.Forms.ToolStripSeparator();
             this.mnuPreview = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConfigure = new System.Windows.Forms.ToolStripMenuItem();
-            this.muExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlBottom = new System.Windows.Forms.Panel();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
@@ -131,7 +131,7 @@ namespace BRILEBEX.VirtualDesktops
             this.mnuSepTop,
             this.mnuPreview,
             this.mnuConfigure,
-            this.muExit});
+            this.mnuExit});
             this.contextMenuStrip.Name = "contextMenuStrip";
             this.contextMenuStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.contextMenuStrip.ShowCheckMargin = true;
@@ -161,14 +161,14 @@ namespace BRILEBEX.VirtualDesktops
             this.mnuConfigure.Text = "Configure...";
             this.mnuConfigure.Click += new System.EventHandler(this.mnuConfigure_Click);
             // 
-            // muExit
+            // mnuExit
             // 
-            this.muExit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.muExit.Name = "muExit";
-            this.muExit.Size = new System.Drawing.Size(177, 22);
-            this.muExit.Tag = "1";
-            this.muExit.Text = "Exit";
-            this.muExit.Click += new System.EventHandler(this.muExit_Click);
+            this.mnuExit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.mnuExit.Name = "mnuExit";
+            this.mnuExit.Size = new System.Drawing.Size(177, 22);
+            this.mnuExit.Tag = "1";
+            this.mnuExit.Text = "Exit";
+            this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
             // 
             // pnlBottom
             // 

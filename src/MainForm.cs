@@ -173,7 +173,7 @@ namespace BRILEBEX.VirtualDesktops
             this.ShowInTaskbar = true;
         }
 
-        private void muExit_Click(object sender, EventArgs e)
+        private void mnuExit_Click(object sender, EventArgs e)
         {
             yesClosing = true;
             this.Close();

@@ -44,7 +44,7 @@ namespace VirtualDesktops.Tests
 
         protected void Exit()
         {
-            Call("muExit_Click");
+            Call("mnuExit_Click");
             Pump(100);
         }
 
