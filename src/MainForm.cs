@@ -33,7 +33,7 @@ namespace BRILEBEX.VirtualDesktops
             chkAutoHide.Checked = ApplicationInstance.Instance.AutoHide;
             // The value has to fall within the control's range, whose minimum is 1. A value
             // outside it throws.
-            numAutoHideDelay.Value = (decimal)ApplicationInstance.Instance.AutoHideDelay;
+            numAutoHideDelay.Value = ApplicationInstance.Instance.AutoHideDelay;
             chkStartWithWindows.Checked = ApplicationInstance.Instance.StartWithWindows;
             chkDisplayDesktopName.Checked = ApplicationInstance.Instance.DisplayDesktopName;
             chkShareWindowsAcrossDesktops.Checked = ApplicationInstance.Instance.AlwaysShareWindows;
